@@ -1,0 +1,23 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+
+
+public class startGame : MonoBehaviour
+{
+    public Button yourButton;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+      Button btn = yourButton.GetComponent<Button>();
+      btn.onClick.AddListener(TaskOnClick);
+    }
+
+    void TaskOnClick()
+    {
+        SceneManager.LoadScene("gameScene");
+    }
+
+    
+}
