@@ -15,17 +15,11 @@ public class pause : MonoBehaviour
     void Start()
     {
        gameObj.SetActive(false);
-       Button btn1;
-       btn1 = continuebtn.GetComponent<Button>();
-       btn1.onClick.AddListener(ConScript);
+       continuebtn.onClick.AddListener(ConScript);
        
-       Button btn2;
-       btn2 = quit.GetComponent<Button>();
-       btn2.onClick.AddListener(quitScript);
+       quit.onClick.AddListener(quitScript);
 
-       Button btn3;
-       btn3 = reset.GetComponent<Button>();
-       btn3.onClick.AddListener(resScript);
+       reset.onClick.AddListener(resScript);
        
        
     }

@@ -10,8 +10,7 @@ public class quit : MonoBehaviour
     void Start()
     {
       Cursor.lockState = CursorLockMode.None;
-      Button btn = yourButton.GetComponent<Button>();
-      btn.onClick.AddListener(TaskOnClick);
+      yourButton.onClick.AddListener(TaskOnClick);
     }
 
     void TaskOnClick()

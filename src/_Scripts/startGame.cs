@@ -10,8 +10,7 @@ public class startGame : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-      Button btn = yourButton.GetComponent<Button>();
-      btn.onClick.AddListener(TaskOnClick);
+      yourButton.onClick.AddListener(TaskOnClick);
     }
 
     void TaskOnClick()
