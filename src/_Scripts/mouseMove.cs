@@ -2,10 +2,10 @@ using UnityEngine;
 
 public class mouseMove : MonoBehaviour
 {
-    private float mouseSence = 450f;
+    private float mouseSensitivity = 450f;
     private float mouseX;
     private float mouseY;
-    private float xRotaion = 0f;
+    private float xRotation = 0f;
     public Transform playerBody;
 
     // Start is called before the first frame update
@@ -17,13 +17,13 @@ public class mouseMove : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        mouseX = Input.GetAxis("Mouse X") * mouseSence * Time.deltaTime;
-        mouseY = Input.GetAxis("Mouse Y") * mouseSence * Time.deltaTime;
+        mouseX = Input.GetAxis("Mouse X") * mouseSensitivity * Time.deltaTime;
+        mouseY = Input.GetAxis("Mouse Y") * mouseSensitivity * Time.deltaTime;
 
-        xRotaion -= mouseY;
-        xRotaion = Mathf.Clamp(xRotaion, -90f, 90f);
+        xRotation -= mouseY;
+        xRotation = Mathf.Clamp(xRotation, -90f, 90f);
 
-        transform.localRotation = Quaternion.Euler(xRotaion, 0f, 0f);
+        transform.localRotation = Quaternion.Euler(xRotation, 0f, 0f);
         playerBody.Rotate(Vector3.up * mouseX);
     }
 }
